@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using AncientWars.Legacy;
-using DM;
 using HarmonyLib;
 using Landfall.TABS;
 using UnityEngine;
