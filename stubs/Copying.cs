@@ -61,7 +61,6 @@ namespace UnityEngine
             GameObject copied = (GameObject)map[root];
             copied.name = root.name + "(Clone)";
             // The copied root hangs under the given parent, not under the original's.
-            copied.transform.SetParent(null);
             copied.transform.SetParent(parent);
             return map;
         }

@@ -132,7 +132,8 @@ namespace UnityEngine
         internal void Release()
         {
             if (transform.parent) transform.parent.RemoveChild(transform);
-            foreach (GameObject child in Hierarchy().Skip(1).ToArray()) DestroyImmediate(child);
+            // Each child takes its own children and leaves this object's list of children.
+            for (int i = transform.childCount - 1; i >= 0; i--) DestroyImmediate(transform.GetChild(i).gameObject);
             foreach (Component component in components.ToArray()) DestroyImmediate(component);
         }
     }
