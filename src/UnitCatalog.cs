@@ -12,7 +12,7 @@ namespace AncientWars
             {
                 LegacyUnits.Build(factory, database);
             }
-            catch (System.Exception e) { Plugin.Report("AncientWars unit build aborted", e); }
+            catch (System.Exception e) { Plugin.Report("AncientWars unit build aborted", e); throw; }
             Plugin.Info("Units created: " + Loader.CreatedUnits.Count + ", factions: " + Loader.CreatedFactions.Count);
         }
     }

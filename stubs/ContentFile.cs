@@ -136,6 +136,7 @@ namespace Landfall.TABS
             data.hip = Child(body, "Hip").transform;
             data.head = Child(body, "Head").transform;
             data.rightArm = Child(body, "ArmRight").transform;
+            data.leftArm = Child(body, "ArmLeft").transform;
             data.legLeft = Child(body, "LegLeft").transform;
             data.legRight = Child(body, "LegRight").transform;
             data.footLeft = Child(body, "FootLeft").transform;

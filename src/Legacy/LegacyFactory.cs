@@ -205,9 +205,9 @@ namespace AncientWars.Legacy
         {
             if (!unitBlueprint) return;
             unitBlueprint.health = health;
-            unitBlueprint.useCustomCost = true;
-            // The ushort keeps the cost between 0 and 65535. useCustomCost is always switched on
-            // here.
+            // With calCost set, the game calculates the cost and the given cost is not used.
+            unitBlueprint.useCustomCost = !calCost;
+            // The ushort keeps the cost between 0 and 65535.
             unitBlueprint.customCost = (int)cost;
             unitBlueprint.balanceMultiplier = bal;
             unitBlueprint.movementSpeedMuiltiplier = speed;
@@ -245,9 +245,8 @@ namespace AncientWars.Legacy
 
         internal Faction CreateFaction(int factionToCopy, string name, string spriteName)
         {
-            // Every faction is cloned from the same template: the first native faction with
-            // m_displayFaction set.
-            Faction template = Loader.Native.GetFactions().FirstOrDefault(f => f && f.m_displayFaction);
+            // The template is the faction at factionToCopy, counted as FactionByIndex counts.
+            Faction template = LegacyTemplates.FactionByIndex(factionToCopy);
             if (!template)
             {
                 Plugin.Warn("[create] no faction template for " + name);

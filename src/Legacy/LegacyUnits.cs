@@ -994,7 +994,7 @@ namespace AncientWars.Legacy
 					}
 				}
 				unitBlueprint21.RightWeapon = riotWeapon;
-				guardMainWeapon.GetComponent<MeleeWeapon>().internalCooldown = 1f;
+				riotWeapon.GetComponent<MeleeWeapon>().internalCooldown = 1f;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -1455,7 +1455,7 @@ namespace AncientWars.Legacy
 				invisibleUnitBase.GetComponent<Landfall.TABS.Unit>().data.rightArm.transform.localScale = new Vector3(1f, 1f, 1f);
 				invisibleUnitBase.GetComponent<Landfall.TABS.Unit>().data.footLeft.transform.localScale = new Vector3(1f, 1f, 1f);
 				invisibleUnitBase.GetComponent<Landfall.TABS.Unit>().data.head.transform.localScale = new Vector3(1f, 1f, 1f);
-				invisibleUnitBase.GetComponent<Landfall.TABS.Unit>().data.footLeft.transform.localScale = new Vector3(1f, 1f, 1f);
+				invisibleUnitBase.GetComponent<Landfall.TABS.Unit>().data.leftArm.transform.localScale = new Vector3(1f, 1f, 1f);
 				invisibleUnitBase.GetComponent<Landfall.TABS.Unit>().data.footRight.transform.localScale = new Vector3(1f, 1f, 1f);
 				// This scales the eye object that the base already has, before it is swapped on
 				// the next line for the object returned by F.CreateObject.
@@ -2152,43 +2152,44 @@ namespace AncientWars.Legacy
 				unitBlueprint62.LeftWeapon = leftWeapon5;
 
 				comment = "-------------------TRIBAL-------------------";
+			}
+			catch (Exception ex) { Plugin.Warn("[unit] 紫-长矛 failed: " + ex); }
 
-				// This try and the two after it sit inside the try of 紫-长矛. An exception in that
-				// unit's lines above skips all three units. The outer catch then logs it under the
-				// 自爆卡车 label, not under 紫-长矛.
-				try
-				{
-					unitBlueprint63 = F.CreateUnit(15, "绿-斯巴达", "Icons_128x128_NeonGravity");
-					F.SetClothing(unitBlueprint63, new[] { 89, 91, 92, 93, 94 });
-					F.UnitStats(unitBlueprint63, 180f, true, 180, 10000f, 1.1f, 100f, 1f,
-                        0.9f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club",
-                        "Tribal Death Vocals/Club");
-					spartanSword = F.CreateWeapon(23, "jian");
-					leftWeapon6 = F.CreateWeapon(22, "dun");
-					F.EditMeleeWeapon(spartanSword, 1.2f, 1.6f, 100f, 3f, 2f, 10f);
-					unitBlueprint63.RightWeapon = spartanSword;
-					unitBlueprint63.LeftWeapon = leftWeapon6;
+			try
+			{
+				unitBlueprint63 = F.CreateUnit(15, "绿-斯巴达", "Icons_128x128_NeonGravity");
+				F.SetClothing(unitBlueprint63, new[] { 89, 91, 92, 93, 94 });
+				F.UnitStats(unitBlueprint63, 180f, true, 180, 10000f, 1.1f, 100f, 1f,
+                    0.9f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club",
+                    "Tribal Death Vocals/Club");
+				spartanSword = F.CreateWeapon(23, "jian");
+				leftWeapon6 = F.CreateWeapon(22, "dun");
+				F.EditMeleeWeapon(spartanSword, 1.2f, 1.6f, 100f, 3f, 2f, 10f);
+				unitBlueprint63.RightWeapon = spartanSword;
+				unitBlueprint63.LeftWeapon = leftWeapon6;
 
-					comment = "-------------------TRIBAL-------------------";
-				}
-				catch (Exception ex) { Plugin.Warn("[unit] 绿-斯巴达 failed: " + ex); }
+				comment = "-------------------TRIBAL-------------------";
+			}
+			catch (Exception ex) { Plugin.Warn("[unit] 绿-斯巴达 failed: " + ex); }
 
-				try
-				{
-					unitBlueprint64 = F.CreateUnit(15, "紫-斯巴达", "Icons_128x128_NeonGravity");
-					F.SetClothing(unitBlueprint64, new[] { 89, 91, 92, 93, 94 });
-					F.UnitStats(unitBlueprint64, 180f, true, 180, 10000f, 1.1f, 100f, 1f,
-                        0.9f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club",
-                        "Tribal Death Vocals/Club");
-					// spartanSword is 绿-斯巴达's sword, already edited there. Both hands of this unit
-					// hold it.
-					unitBlueprint64.RightWeapon = spartanSword;
-					unitBlueprint64.LeftWeapon = spartanSword;
+			try
+			{
+				unitBlueprint64 = F.CreateUnit(15, "紫-斯巴达", "Icons_128x128_NeonGravity");
+				F.SetClothing(unitBlueprint64, new[] { 89, 91, 92, 93, 94 });
+				F.UnitStats(unitBlueprint64, 180f, true, 180, 10000f, 1.1f, 100f, 1f,
+                    0.9f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club",
+                    "Tribal Death Vocals/Club");
+				// spartanSword is 绿-斯巴达's sword, already edited there. Both hands of this unit
+				// hold it.
+				unitBlueprint64.RightWeapon = spartanSword;
+				unitBlueprint64.LeftWeapon = spartanSword;
 
-					comment = "-------------------UNIT BELOW-------------------";
-				}
-				catch (Exception ex) { Plugin.Warn("[unit] 紫-斯巴达 failed: " + ex); }
+				comment = "-------------------UNIT BELOW-------------------";
+			}
+			catch (Exception ex) { Plugin.Warn("[unit] 紫-斯巴达 failed: " + ex); }
 
+			try
+			{
 				try
 				{
 					unitBlueprint65 = F.CreateUnit(16, "自爆卡车", "Icons_128x128_Assasin");

@@ -93,14 +93,14 @@ namespace AncientWars.Tests
                 Assert.Equal(0, game.Count("[unit]"));
                 Assert.Equal(1, game.Count("ANCIENT WARS READY: 97 units, 4 factions."));
                 LandfallContentDatabase tables = game.Content.LandfallContentDatabase;
-                Faction[] added = tables.GetFactions().Skip(1).ToArray();
+                Faction[] added = tables.GetFactions().Skip(11).ToArray();
                 Assert.Equal(new[] { "Armers 25", "figure 24", "oldage qi 4", "oldage war 8" }, added.Select(f => f.Entity.Name + " " + f.Units.Length));
                 Assert.Equal(17 + 97, tables.GetUnitBlueprints().Count());
                 IDictionary assets = (IDictionary)AccessTools.Field(typeof(AssetLoader), "m_nonStreamableAssets").GetValue(game.Content.AssetLoader);
                 Assert.All(Loader.CreatedUnits.Cast<Object>().Concat(added), x => Assert.Same(x, assets[((IDatabaseEntity)x).Entity.GUID]));
 
                 UnitBlueprint thrower = added[0].Units.Single(u => u.Entity.Name == "巴伐利亚投矛手");
-                Assert.Equal(new object[] { 260f, true, 120, -200f, 1.1f, "Footsteps/Small" }, new object[] { thrower.health, thrower.useCustomCost,
+                Assert.Equal(new object[] { 260f, false, 120, -200f, 1.1f, "Footsteps/Small" }, new object[] { thrower.health, thrower.useCustomCost,
                     thrower.customCost, thrower.costTweak, thrower.movementSpeedMuiltiplier, AccessTools.Field(typeof(UnitBlueprint), "footRef").GetValue(thrower) });
                 Assert.Equal("mao", thrower.RightWeapon.GetComponent<WeaponItem>().Entity.Name);
                 CollisionWeapon shield = thrower.LeftWeapon.GetComponent<CollisionWeapon>();
@@ -115,7 +115,7 @@ namespace AncientWars.Tests
                 game.Load(Game.DefaultContent);
                 game.Start();
                 game.Poll();
-                Assert.Equal(firstIds, game.Content.LandfallContentDatabase.GetFactions().Skip(1).Select(f => f.Entity.GUID));
+                Assert.Equal(firstIds, game.Content.LandfallContentDatabase.GetFactions().Skip(11).Select(f => f.Entity.GUID));
             }
         }
 
@@ -145,10 +145,21 @@ namespace AncientWars.Tests
                 Assert.Equal(1, game.Count("Template index ready."));
                 Assert.False(Plugin.Ready);
                 Assert.Empty(Loader.CreatedUnits);
-                Assert.Equal(new[] { "Home" }, game.Content.LandfallContentDatabase.GetFactions().Select(f => f.Entity.Name));
+                Assert.Equal(Game.DefaultContent.Where(l => l.StartsWith("factions")).Select(l => l.Split('\t')[1]), game.Content.LandfallContentDatabase.GetFactions().Select(f => f.Entity.Name));
                 Assert.Equal(17, game.Content.LandfallContentDatabase.GetUnitBlueprints().Count());
                 IDictionary assets = (IDictionary)AccessTools.Field(typeof(AssetLoader), "m_nonStreamableAssets").GetValue(game.Content.AssetLoader);
-                Assert.Equal(18, assets.Count);
+                Assert.Equal(28, assets.Count);
+            }
+            // Without prop 287 the unit build throws before any unit; that too is rolled back.
+            using (var game = new Game())
+            {
+                game.Load(Game.ContentWithout("CP_Ancient_Skirt001"));
+                game.Start();
+                game.Poll();
+
+                Assert.Equal(1, game.Count("Ancient Wars initialization rolled back: System.NullReferenceException"));
+                Assert.False(Plugin.Ready);
+                Assert.Equal(0, game.Count("ANCIENT WARS READY"));
             }
         }
     }
