@@ -208,7 +208,7 @@ namespace AncientWars.Legacy
             // With calCost set, the game calculates the cost and the given cost is not used.
             unitBlueprint.useCustomCost = !calCost;
             // The ushort keeps the cost between 0 and 65535.
-            unitBlueprint.customCost = (int)cost;
+            unitBlueprint.customCost = cost;
             unitBlueprint.balanceMultiplier = bal;
             unitBlueprint.movementSpeedMuiltiplier = speed;
             unitBlueprint.turnSpeed = turn;

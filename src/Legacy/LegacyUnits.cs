@@ -359,7 +359,7 @@ namespace AncientWars.Legacy
 				F.SetClothing(unitBlueprint2, new[] { 291, 306, 148, 58, 227, 303 });
 				// DestroyImmediate removes the TeamColor at once rather than at the end of the
 				// frame. Nothing later in this block still finds it on prop 0.
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint2.m_props, 0));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint2.m_props, 0));
 				// This hides every renderer under prop 0. The prop and its other components stay
 				// on the blueprint.
 				componentsInChildren2 = F.PropComps<Renderer>(unitBlueprint2.m_props, 0);
@@ -396,8 +396,8 @@ namespace AncientWars.Legacy
 				unitBlueprint3 = F.CreateUnit(15, "恐惧剑士", "Icons_128x128_NeonGravity");
 				F.SetClothing(unitBlueprint3, new[] { 291, 306, 148, 58, 227, 303 });
                 unitBlueprint3.objectsToSpawnAsChildren = new List<GameObject> { db.CombatMoves[44] }.ToArray();
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint3.m_props, 0));
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint3.m_props, 4));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint3.m_props, 0));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint3.m_props, 4));
 				componentsInChildren3 = F.PropComps<Renderer>(unitBlueprint3.m_props, 0);
 				for (int i = 0; i < componentsInChildren3.Length; i++)
 				{
@@ -434,8 +434,8 @@ namespace AncientWars.Legacy
 			{
 				unitBlueprint3 = F.CreateUnit(16, "黑锐连弩手", "Icons_128x128_NeonGravity");
 				F.SetClothing(unitBlueprint3, new[] { 291, 306, 148, 58, 227, 303 });
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint3.m_props, 0));
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint3.m_props, 4));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint3.m_props, 0));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint3.m_props, 4));
 				componentsInChildren4 = F.PropComps<Renderer>(unitBlueprint3.m_props, 0);
 				for (int i = 0; i < componentsInChildren4.Length; i++)
 				{
@@ -474,8 +474,8 @@ namespace AncientWars.Legacy
 			{
 				unitBlueprint4 = F.CreateUnit(16, "黑锐练枪手", "Icons_128x128_NeonGravity");
 				F.SetClothing(unitBlueprint4, new[] { 291, 306, 148, 58, 227, 303 });
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint4.m_props, 0));
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint4.m_props, 4));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint4.m_props, 0));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint4.m_props, 4));
 				componentsInChildren5 = F.PropComps<Renderer>(unitBlueprint4.m_props, 0);
 				for (int i = 0; i < componentsInChildren5.Length; i++)
 				{
@@ -522,8 +522,8 @@ namespace AncientWars.Legacy
 			{
 				unitBlueprint5 = F.CreateUnit(16, "黑锐贫刀战士", "Icons_128x128_NeonGravity");
 				F.SetClothing(unitBlueprint5, new[] { 291, 306, 148, 58, 227, 303 });
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint5.m_props, 0));
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint5.m_props, 4));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint5.m_props, 0));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint5.m_props, 4));
 				F.PropComp<SkinnedMeshRenderer>(unitBlueprint5.m_props, 4).materials = new Material[] { propMaterial, propMaterial, propMaterial, propMaterial };
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint5.m_props, 4), 1, new Color(0.35f, 0.35f, 0.35f));
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint5.m_props, 4), 0, new Color(0.35f, 0.35f, 0.35f));
@@ -556,8 +556,8 @@ namespace AncientWars.Legacy
 			{
 				unitBlueprint6 = F.CreateUnit(16, "黑锐连弩手pao", "Icons_128x128_NeonGravity");
 				F.SetClothing(unitBlueprint6, new[] { 306, 148, 58, 227, 303 });
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint6.m_props, 0));
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint6.m_props, 4));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint6.m_props, 0));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint6.m_props, 4));
 				F.PropComp<SkinnedMeshRenderer>(unitBlueprint6.m_props, 4).materials = new Material[] { propMaterial, propMaterial, propMaterial, propMaterial };
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint6.m_props, 4), 1, new Color(0.35f, 0.35f, 0.35f));
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint6.m_props, 4), 0, new Color(0.35f, 0.35f, 0.35f));
@@ -600,8 +600,8 @@ namespace AncientWars.Legacy
 				unitBlueprint7.costTweak = 1f;
 				unitBlueprint7.UnitBase = db.UnitBases[27];
 				unitBlueprint7.movementSpeedMuiltiplier = 30f;
-				unitBlueprint7.RightWeapon = (GameObject)null;
-				unitBlueprint7.LeftWeapon = (GameObject)null;
+				unitBlueprint7.RightWeapon = null;
+				unitBlueprint7.LeftWeapon = null;
                 // Move 50 is listed three times. Each entry is kept as a separate element.
                 unitBlueprint7.objectsToSpawnAsChildren = new List<GameObject>
 				{
@@ -621,8 +621,8 @@ namespace AncientWars.Legacy
                     291, 306, 148, 58, 227, 303,
                     291, 358, 359, 110, 111, 113, 79, 352, 346, 346
 				});
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint8.m_props, 0));
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint8.m_props, 4));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint8.m_props, 0));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint8.m_props, 4));
 				F.PropComp<SkinnedMeshRenderer>(unitBlueprint8.m_props, 4).materials = new Material[] { propMaterial, propMaterial, propMaterial, propMaterial };
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint8.m_props, 4), 1, new Color(0.35f, 0.35f, 0.35f));
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint8.m_props, 4), 0, new Color(0.35f, 0.35f, 0.35f));
@@ -664,7 +664,7 @@ namespace AncientWars.Legacy
 				});
 				F.UnitStats(unitBlueprint9,
                     500f, true, 160, 10000f, 2f, 200f, 1f, 1.1f, 1.1f, 6f, true,
-                    (string)null, (string)null, (string)null);
+                    null, null, null);
 
 				comment = "COMBAT MOVES";
 				dragonWeapon = F.CreateWeapon(44, "jian");
@@ -719,7 +719,7 @@ namespace AncientWars.Legacy
 				// The riders are read from unitBlueprint, unitBlueprint10 and unitBlueprint9 at
 				// this moment. All three blocks run earlier, and any that failed contributes null.
 				F.SetRiders(unitBlueprint11, new[] { unitBlueprint, unitBlueprint10, unitBlueprint9 });
-				unitBlueprint11.RightWeapon = (GameObject)null;
+				unitBlueprint11.RightWeapon = null;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -935,7 +935,7 @@ namespace AncientWars.Legacy
 				unitBlueprint19.minSizeRandom = 1.4f;
 				unitBlueprint19.UnitBase = db.UnitBases[3];
 				F.SetRiders(unitBlueprint19, new[] { unitBlueprint, unitBlueprint18, unitBlueprint17 });
-				unitBlueprint19.RightWeapon = (GameObject)null;
+				unitBlueprint19.RightWeapon = null;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -1007,7 +1007,7 @@ namespace AncientWars.Legacy
 				{
                     300, 303, 308, 305
 				});
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint22.m_props, 1));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint22.m_props, 1));
 				componentsInChildren9 = F.PropComps<SkinnedMeshRenderer>(unitBlueprint22.m_props, 1);
 				this.color4 = default(Color);
 				for (int i = 0; i < componentsInChildren9.Length; i++)
@@ -1226,8 +1226,8 @@ namespace AncientWars.Legacy
 			{
 				unitBlueprint28 = F.CreateUnit(16, "扫荡射线", "Icons_128x128_NeonGravity");
 				F.SetClothing(unitBlueprint28, new[] { 170, 175, 79, 30, 29, 81, 98, 46 });
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint28.m_props, 0));
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)F.PropComp<TeamColor>(unitBlueprint28.m_props, 4));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint28.m_props, 0));
+				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint28.m_props, 4));
 				componentsInChildren10 = F.PropComps<Renderer>(unitBlueprint28.m_props, 0);
 				for (int i = 0; i < componentsInChildren10.Length; i++)
 				{
@@ -1570,7 +1570,7 @@ namespace AncientWars.Legacy
 				F.PaintMaterial(rxShield.GetComponentInChildren<MeshRenderer>(), 0, new Color(2.8f, 2.3f, 0f));
 				// The TeamColor is destroyed after the shield's materials are replaced, so the
 				// replacement happened while it was still present.
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)rxShield.GetComponentInChildren<TeamColor>());
+				UnityEngine.Object.DestroyImmediate(rxShield.GetComponentInChildren<TeamColor>());
 				unitBlueprint37.RightWeapon = rxGun;
 				unitBlueprint37.LeftWeapon = rxShield;
 				rxGun.GetComponent<Weapon>().maxRange = 10f;
@@ -1716,7 +1716,7 @@ namespace AncientWars.Legacy
                 }.ToArray();
 				F.SetClothing(unitBlueprint43, new int[0]);
 				unitBlueprint43.UnitBase = db.UnitBases[3];
-				unitBlueprint43.RightWeapon = (GameObject)null;
+				unitBlueprint43.RightWeapon = null;
 
 				comment = "-------------------UNIT BELOW-------------------";
 				Debug.Log("tribal");
@@ -1893,7 +1893,7 @@ namespace AncientWars.Legacy
 				unitBlueprint49.movementSpeedMuiltiplier = 0.6f;
 				F.SetClothing(unitBlueprint49, new int[0]);
 				unitBlueprint49.UnitBase = db.UnitBases[3];
-				unitBlueprint49.RightWeapon = (GameObject)null;
+				unitBlueprint49.RightWeapon = null;
 
 				comment = "COMBAT MOVES";
 				comment = "-------------------TRIBAL-------------------";
@@ -1955,27 +1955,27 @@ namespace AncientWars.Legacy
 				// the paint below goes on index 0.
 				nuggetWeapon.GetComponentInChildren<MeshRenderer>().materials = new Material[] { propMaterial };
 				F.PaintMaterial(nuggetWeapon.GetComponentInChildren<MeshRenderer>(), 0, new Color(0.9f, 0.55f, 0f));
-				UnityEngine.Object.DestroyImmediate((UnityEngine.Object)(object)nuggetWeapon.GetComponentInChildren<TeamColor>());
+				UnityEngine.Object.DestroyImmediate(nuggetWeapon.GetComponentInChildren<TeamColor>());
                 transform = nuggetWeapon.transform;
 				transform.localScale *= 0.7f;
 				// Passing true makes GetComponentInChildren search inactive children too, so hand
 				// markers on disabled objects are found.
 				componentInChildren = nuggetWeapon.GetComponentInChildren<HandRight>(true);
 				componentInChildren2 = nuggetWeapon.GetComponentInChildren<HandLeft>(true);
-				// The cast makes the comparison use UnityEngine.Object's == overload, which also
-				// treats destroyed objects as null. A weapon with no hand marker is left as it is.
-				if (componentInChildren != (UnityEngine.Object)null)
+				// The comparison uses UnityEngine.Object's == overload, which also treats destroyed
+				// objects as null. A weapon with no hand marker is left as it is.
+				if (componentInChildren != null)
 				{
 					componentInChildren.transform.localPosition = new Vector3(0f, 0.2f, 0f);
 				}
-				if (componentInChildren2 != (UnityEngine.Object)null)
+				if (componentInChildren2 != null)
 				{
 					componentInChildren2.transform.localPosition = new Vector3(0f, 0f, 0f);
 				}
 				nuggetWeapon.transform.localScale = new Vector3(2f, 1.5f, 1.5f);
 				F.EditMeleeWeapon(nuggetWeapon, 1.2f, 1.6f, 300f, 100f, 2f, 10f);
 				unitBlueprint52.RightWeapon = nuggetWeapon;
-				unitBlueprint52.LeftWeapon = (GameObject)null;
+				unitBlueprint52.LeftWeapon = null;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -2071,7 +2071,7 @@ namespace AncientWars.Legacy
 				F.SetClothing(unitBlueprint57, new[] { 275, 49, 50, 51, 52, 53 });
 				F.UnitStats(unitBlueprint57, 3000f, true, 100, 10000f, 1.1f, 100f, 1f,
                     0.9f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
-				unitBlueprint57.RightWeapon = (GameObject)null;
+				unitBlueprint57.RightWeapon = null;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -2083,7 +2083,7 @@ namespace AncientWars.Legacy
 				F.SetClothing(unitBlueprint58, new[] { 28, 44, 29, 31 });
 				F.UnitStats(unitBlueprint58, 3000f, true, 100, 10000f, 1.1f, 100f, 1f,
                     0.9f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
-				unitBlueprint58.RightWeapon = (GameObject)null;
+				unitBlueprint58.RightWeapon = null;
 				unitBlueprint58.excludeFromWinCondition = true;
 
 				comment = "-------------------TRIBAL-------------------";
@@ -2401,7 +2401,7 @@ namespace AncientWars.Legacy
 				F.UnitStats(unitBlueprint70, 1f, true, 100, 10000f, 1.1f, 100f, 1f,
                     0.9f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club",
                     "Tribal Death Vocals/Club");
-				unitBlueprint70.RightWeapon = (GameObject)null;
+				unitBlueprint70.RightWeapon = null;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -2436,7 +2436,7 @@ namespace AncientWars.Legacy
 				F.UnitStats(unitBlueprint72, 3000f, true, 100, 10000f, 1.1f, 100f, 1f,
                     0.9f, 1f, 6f, true, "Footsteps/Small",
                     "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
-				unitBlueprint72.RightWeapon = (GameObject)null;
+				unitBlueprint72.RightWeapon = null;
 				unitBlueprint72.excludeFromWinCondition = true;
 
 				comment = "-------------------UNIT BELOW-------------------";
@@ -2473,7 +2473,7 @@ namespace AncientWars.Legacy
                     0.9f, 1.2f, 6f, true, "Footsteps/Small",
                     "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				unitBlueprint74.UnitBase = db.UnitBases[15];
-				unitBlueprint74.RightWeapon = (GameObject)null;
+				unitBlueprint74.RightWeapon = null;
 
 				comment = "-------------------UNIT BELOW-------------------";
 				Debug.Log("tribal");
@@ -2490,8 +2490,8 @@ namespace AncientWars.Legacy
                     0.9f, 1.2f, 6f, true, "Footsteps/Small",
                     "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				unitBlueprint75.UnitBase = db.UnitBases[10];
-				unitBlueprint75.RightWeapon = (GameObject)null;
-				unitBlueprint75.LeftWeapon = (GameObject)null;
+				unitBlueprint75.RightWeapon = null;
+				unitBlueprint75.LeftWeapon = null;
 
 				comment = "-------------------UNIT BELOW-------------------";
 				Debug.Log("tribal");
@@ -2514,8 +2514,8 @@ namespace AncientWars.Legacy
                     "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				unitBlueprint76.costTweak = -100f;
 				comment = "WEAPONS";
-				unitBlueprint76.RightWeapon = (GameObject)null;
-				unitBlueprint76.LeftWeapon = (GameObject)null;
+				unitBlueprint76.RightWeapon = null;
+				unitBlueprint76.LeftWeapon = null;
 
 				comment = "-------------------UNIT BELOW-------------------";
 			}
@@ -2674,11 +2674,11 @@ namespace AncientWars.Legacy
 				// without a marker.
 				componentInChildren3 = smgWeapon.GetComponentInChildren<HandRight>(true);
 				componentInChildren4 = smgWeapon.GetComponentInChildren<HandLeft>(true);
-				if (componentInChildren3 != (UnityEngine.Object)null)
+				if (componentInChildren3 != null)
 				{
 					componentInChildren3.transform.localPosition = new Vector3(0f, 0f, 0.15f);
 				}
-				if (componentInChildren4 != (UnityEngine.Object)null)
+				if (componentInChildren4 != null)
 				{
 					componentInChildren4.transform.localPosition = new Vector3(0f, 0f, 0.3f);
 				}
@@ -2800,11 +2800,11 @@ namespace AncientWars.Legacy
 				// Same lookup as for smgWeapon, with the same hand offsets of 0.15 and 0.3 on Z.
 				componentInChildren5 = ancientRifle.GetComponentInChildren<HandRight>(true);
 				componentInChildren6 = ancientRifle.GetComponentInChildren<HandLeft>(true);
-				if (componentInChildren5 != (UnityEngine.Object)null)
+				if (componentInChildren5 != null)
 				{
 					componentInChildren5.transform.localPosition = new Vector3(0f, 0f, 0.15f);
 				}
-				if (componentInChildren6 != (UnityEngine.Object)null)
+				if (componentInChildren6 != null)
 				{
 					componentInChildren6.transform.localPosition = new Vector3(0f, 0f, 0.3f);
 				}
