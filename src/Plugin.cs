@@ -29,7 +29,7 @@ namespace AncientWars
         private void Awake()
         {
             Log = Logger;
-            Info("Ancient Wars port 1.0.1 loaded; waiting for native content.");
+            Info("Ancient Wars port " + Version + " loaded; waiting for native content.");
             try { Harmony harmony = new Harmony(Guid);
                 // Each patch class is applied on its own, so one failing patch does not stop the
                 // others.
