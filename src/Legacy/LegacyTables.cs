@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Landfall.TABS;
 
 namespace AncientWars.Legacy
 {

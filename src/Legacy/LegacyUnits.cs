@@ -1,5 +1,4 @@
 using System;
-using AncientWars.Legacy;
 using Landfall.TABS;
 using System.Collections.Generic;
 using UnityEngine;
@@ -248,10 +247,6 @@ namespace AncientWars.Legacy
 		private GameObject daVinciRight;
 		private GameObject daVinciLeft;
 		private GameObject daVinciStaff;
-
-		public LegacyUnits()
-		{
-		}
 
 		/// <summary>
 		/// Each call creates a new instance, so no field carries over from an earlier call. Every
