@@ -113,56 +113,56 @@ namespace AncientWars.Legacy
 		private UnitBlueprint unitBlueprint92;
 		private UnitBlueprint unitBlueprint93;
 		private UnitBlueprint unitBlueprint94;
-		private Color color;
-		private Color color2;
-		private Color color3;
-		private Color color4;
-		private HandRight componentInChildren;
-		private HandLeft componentInChildren2;
-		private HandRight componentInChildren3;
-		private HandLeft componentInChildren4;
-		private HandRight componentInChildren5;
-		private HandLeft componentInChildren6;
-		private Renderer[] componentsInChildren;
-		private Renderer[] componentsInChildren2;
-		private Renderer[] componentsInChildren3;
-		private Renderer[] componentsInChildren4;
-		private Renderer[] componentsInChildren5;
-		private MeshRenderer[] componentsInChildren6;
-		private MeshRenderer[] componentsInChildren7;
-		private MeshRenderer[] componentsInChildren8;
-		private SkinnedMeshRenderer[] componentsInChildren9;
-		private Renderer[] componentsInChildren10;
-		private Renderer[] componentsInChildren11;
-		private Renderer[] componentsInChildren12;
-		private Faction faction;
-		private Faction faction2;
-		private Faction faction3;
-		private Faction faction4;
+		private Color guardOffWeaponColor;
+		private Color guardGunColor;
+		private Color riotWeaponColor;
+		private Color liuBeiPropColor;
+		private HandRight nuggetRightHand;
+		private HandLeft nuggetLeftHand;
+		private HandRight smgRightHand;
+		private HandLeft smgLeftHand;
+		private HandRight ancientRifleRightHand;
+		private HandLeft ancientRifleLeftHand;
+		private Renderer[] ntrWeaponRenderers;
+		private Renderer[] spearPropRenderers;
+		private Renderer[] fearPropRenderers;
+		private Renderer[] rapidCrossbowPropRenderers;
+		private Renderer[] spearLauncherPropRenderers;
+		private MeshRenderer[] guardOffWeaponRenderers;
+		private MeshRenderer[] guardGunRenderers;
+		private MeshRenderer[] riotWeaponRenderers;
+		private SkinnedMeshRenderer[] liuBeiPropRenderers;
+		private Renderer[] sweepRayPropRenderers;
+		private Renderer[] invisibleBaseRenderers;
+		private Renderer[] invisibleEyeRenderers;
+		private Faction armersFaction;
+		private Faction figureFaction;
+		private Faction oldageQiFaction;
+		private Faction oldageWarFaction;
 		private Material iceMaterial;
-		private GameObject leftWeapon;
-		private GameObject leftWeapon2;
-		private GameObject leftWeapon3;
-		private GameObject leftWeapon4;
-		private GameObject leftWeapon5;
-		private GameObject leftWeapon6;
-		private GameObject leftWeapon7;
-		private GameObject objectToSpawn;
-		private GameObject objectToSpawn2;
-		private GameObject objectToSpawn3;
-		private GameObject objectToSpawn4;
-		private GameObject objectToSpawn5;
-		private GameObject objectToSpawn6;
-		private GameObject objectToSpawn7;
-		private GameObject objectToSpawn8;
-		private GameObject objectToSpawn9;
-		private GameObject rightWeapon;
-		private GameObject rightWeapon2;
-		private GameObject rightWeapon3;
-		private GameObject rightWeapon4;
-		private Transform transform;
-		private UnitEffectBase unitEffectBase;
-		private UnitEffectBase unitEffectBase2;
+		private GameObject spearShield;
+		private GameObject fearShield;
+		private GameObject bladeSabre;
+		private GameObject minotaurShield;
+		private GameObject purpleLanceShield;
+		private GameObject spartanShield;
+		private GameObject littleSkeletonShield;
+		private GameObject rapidCrossbowProjectile;
+		private GameObject rapidCrossbowPaoProjectile;
+		private GameObject rapidCannonProjectile;
+		private GameObject qiArcherProjectile;
+		private GameObject engineerProjectile;
+		private GameObject lightStaffProjectile;
+		private GameObject mikeGunProjectile;
+		private GameObject firearmsProjectile;
+		private GameObject ancientRifleProjectile;
+		private GameObject fearSword;
+		private GameObject guardPistol;
+		private GameObject policePistol;
+		private GameObject throwerSpear;
+		private Transform nuggetTransform;
+		private UnitEffectBase midasEffect;
+		private UnitEffectBase petrifierEffect;
 		private GameObject ntrWeapon;
 		private Material propMaterial;
 		private GameObject spearWeapon;
@@ -317,10 +317,10 @@ namespace AncientWars.Legacy
 				ntr.LeftWeapon = ntrWeapon;
 				// Disabling a Renderer only stops it drawing. Colliders and scripts on the same
 				// objects stay active.
-				componentsInChildren = ntrWeapon.GetComponentsInChildren<Renderer>();
-				for (int i = 0; i < componentsInChildren.Length; i++)
+				ntrWeaponRenderers = ntrWeapon.GetComponentsInChildren<Renderer>();
+				for (int i = 0; i < ntrWeaponRenderers.Length; i++)
 				{
-					componentsInChildren[i].enabled = false;
+					ntrWeaponRenderers[i].enabled = false;
 				}
 				// ThorHammer goes on the object that carries the CollisionWeapon, which can be a
 				// child rather than the weapon root. The next line looks up that same component
@@ -357,10 +357,10 @@ namespace AncientWars.Legacy
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint2.m_props, 0));
 				// This hides every renderer under prop 0. The prop and its other components stay
 				// on the blueprint.
-				componentsInChildren2 = F.PropComps<Renderer>(unitBlueprint2.m_props, 0);
-				for (int i = 0; i < componentsInChildren2.Length; i++)
+				spearPropRenderers = F.PropComps<Renderer>(unitBlueprint2.m_props, 0);
+				for (int i = 0; i < spearPropRenderers.Length; i++)
 				{
-					componentsInChildren2[i].enabled = false;
+					spearPropRenderers[i].enabled = false;
 				}
 				// propMaterial is taken only here, from slot 0 of prop 0. It is reused by 恐惧剑士,
 				// the 黑锐 units, 暗精灵轮枪领主, 扫荡射线, rxShield and nuggetWeapon. If this block throws
@@ -378,9 +378,9 @@ namespace AncientWars.Legacy
 				comment = "-------------------TRIBAL-------------------";
 				comment = "COMBAT MOVES";
 				spearWeapon = F.CreateWeapon(21, "jian");
-				leftWeapon = F.CreateWeapon(20, "jian");
+				spearShield = F.CreateWeapon(20, "jian");
 				unitBlueprint2.RightWeapon = spearWeapon;
-				unitBlueprint2.LeftWeapon = leftWeapon;
+				unitBlueprint2.LeftWeapon = spearShield;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -393,10 +393,10 @@ namespace AncientWars.Legacy
                 unitBlueprint3.objectsToSpawnAsChildren = new List<GameObject> { db.CombatMoves[44] }.ToArray();
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint3.m_props, 0));
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint3.m_props, 4));
-				componentsInChildren3 = F.PropComps<Renderer>(unitBlueprint3.m_props, 0);
-				for (int i = 0; i < componentsInChildren3.Length; i++)
+				fearPropRenderers = F.PropComps<Renderer>(unitBlueprint3.m_props, 0);
+				for (int i = 0; i < fearPropRenderers.Length; i++)
 				{
-					componentsInChildren3[i].enabled = false;
+					fearPropRenderers[i].enabled = false;
 				}
 				F.PropComp<SkinnedMeshRenderer>(unitBlueprint3.m_props, 4).materials = new Material[] { propMaterial, propMaterial, propMaterial, propMaterial };
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint3.m_props, 4), 1, new Color(0.35f, 0.35f, 0.35f));
@@ -407,8 +407,8 @@ namespace AncientWars.Legacy
 
 				comment = "-------------------TRIBAL-------------------";
 				comment = "COMBAT MOVES";
-				rightWeapon = F.CreateWeapon(13, "jian");
-				leftWeapon2 = F.CreateWeapon(20, "jian");
+				fearSword = F.CreateWeapon(13, "jian");
+				fearShield = F.CreateWeapon(20, "jian");
 				// This reads spearWeapon from the 矛 block above, not this unit's own weapons. The
 				// four components go onto children of spearWeapon, so they change the 矛 unit's
 				// right weapon. If the 矛 block threw before creating spearWeapon, the field is
@@ -418,8 +418,8 @@ namespace AncientWars.Legacy
 				TransformExtensions.FindChildRecursive(spearWeapon.transform, "ForcePoint").gameObject.AddComponent<ForcePoint>();
 				TransformExtensions.FindChildRecursive(spearWeapon.transform, "RightHand").gameObject.AddComponent<HandRight>();
 				TransformExtensions.FindChildRecursive(spearWeapon.transform, "LeftHand").gameObject.AddComponent<HandLeft>();
-				unitBlueprint3.RightWeapon = rightWeapon;
-				unitBlueprint3.LeftWeapon = leftWeapon2;
+				unitBlueprint3.RightWeapon = fearSword;
+				unitBlueprint3.LeftWeapon = fearShield;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -431,10 +431,10 @@ namespace AncientWars.Legacy
 				F.SetClothing(unitBlueprint3, new[] { 291, 306, 148, 58, 227, 303 });
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint3.m_props, 0));
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint3.m_props, 4));
-				componentsInChildren4 = F.PropComps<Renderer>(unitBlueprint3.m_props, 0);
-				for (int i = 0; i < componentsInChildren4.Length; i++)
+				rapidCrossbowPropRenderers = F.PropComps<Renderer>(unitBlueprint3.m_props, 0);
+				for (int i = 0; i < rapidCrossbowPropRenderers.Length; i++)
 				{
-					componentsInChildren4[i].enabled = false;
+					rapidCrossbowPropRenderers[i].enabled = false;
 				}
 				F.PropComp<SkinnedMeshRenderer>(unitBlueprint3.m_props, 4).materials = new Material[] { propMaterial, propMaterial, propMaterial, propMaterial };
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint3.m_props, 4), 1, new Color(0.35f, 0.35f, 0.35f));
@@ -455,10 +455,10 @@ namespace AncientWars.Legacy
 				rapidCrossbow.GetComponent<RangeWeapon>().internalCooldown = 7f;
 				unitBlueprint3.RightWeapon = rapidCrossbow;
 				// ObjectToSpawn is pointed at the object F.CreateObject returns when given
-				// db.Weapons[77]'s projectile. Later edits to objectToSpawn reach every weapon
+				// db.Weapons[77]'s projectile. Later edits to rapidCrossbowProjectile reach every weapon
 				// that references it.
-				objectToSpawn = F.CreateObject(db.Weapons[77].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
-				rapidCrossbow.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn;
+				rapidCrossbowProjectile = F.CreateObject(db.Weapons[77].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
+				rapidCrossbow.GetComponent<RangeWeapon>().ObjectToSpawn = rapidCrossbowProjectile;
 
 				comment = "COMBAT MOVES";
 				comment = "-------------------TRIBAL-------------------";
@@ -471,10 +471,10 @@ namespace AncientWars.Legacy
 				F.SetClothing(unitBlueprint4, new[] { 291, 306, 148, 58, 227, 303 });
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint4.m_props, 0));
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint4.m_props, 4));
-				componentsInChildren5 = F.PropComps<Renderer>(unitBlueprint4.m_props, 0);
-				for (int i = 0; i < componentsInChildren5.Length; i++)
+				spearLauncherPropRenderers = F.PropComps<Renderer>(unitBlueprint4.m_props, 0);
+				for (int i = 0; i < spearLauncherPropRenderers.Length; i++)
 				{
-					componentsInChildren5[i].enabled = false;
+					spearLauncherPropRenderers[i].enabled = false;
 				}
 				F.PropComp<SkinnedMeshRenderer>(unitBlueprint4.m_props, 4).materials = new Material[] { propMaterial, propMaterial, propMaterial, propMaterial };
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint4.m_props, 4), 1, new Color(0.35f, 0.35f, 0.35f));
@@ -531,7 +531,7 @@ namespace AncientWars.Legacy
 				comment = "-------------------TRIBAL-------------------";
 				comment = "COMBAT MOVES";
 				bladeGun = F.CreateWeapon(44, "jian");
-				leftWeapon3 = F.CreateWeapon(95, "jian");
+				bladeSabre = F.CreateWeapon(95, "jian");
 				bladeGun.GetComponent<Weapon>().maxRange = 40f;
 				bladeGun.GetComponent<RangeWeapon>().numberOfObjects = 5;
 				bladeGun.GetComponent<RangeWeapon>().spread = 40f;
@@ -541,7 +541,7 @@ namespace AncientWars.Legacy
 				// bladeGun.transform. The whole weapon is scaled to 0.4 on every axis.
 				bladeGun.GetComponent<RangeWeapon>().transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
 				unitBlueprint5.RightWeapon = bladeGun;
-				unitBlueprint5.LeftWeapon = leftWeapon3;
+				unitBlueprint5.LeftWeapon = bladeSabre;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -579,8 +579,8 @@ namespace AncientWars.Legacy
 				unitBlueprint6.RightWeapon = rapidCrossbowPao;
 				// The projectile is taken from db.Weapons[44], while rapidCrossbowPao itself was
 				// made from index 77.
-				objectToSpawn2 = F.CreateObject(db.Weapons[44].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
-				rapidCrossbowPao.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn2;
+				rapidCrossbowPaoProjectile = F.CreateObject(db.Weapons[44].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
+				rapidCrossbowPao.GetComponent<RangeWeapon>().ObjectToSpawn = rapidCrossbowPaoProjectile;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -694,8 +694,8 @@ namespace AncientWars.Legacy
 				unitBlueprint10.RightWeapon = rapidCannon;
 				// The projectile comes from db.Weapons[64], while rapidCannon was made from index
 				// 85.
-				objectToSpawn3 = F.CreateObject(db.Weapons[64].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
-				rapidCannon.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn3;
+				rapidCannonProjectile = F.CreateObject(db.Weapons[64].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
+				rapidCannon.GetComponent<RangeWeapon>().ObjectToSpawn = rapidCannonProjectile;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -762,29 +762,29 @@ namespace AncientWars.Legacy
 				comment = "COMBAT MOVES";
 				guardMainWeapon = F.CreateWeapon(13, "jian");
 				guardOffWeapon = F.CreateWeapon(100, "jian");
-				componentsInChildren6 = guardOffWeapon.GetComponentsInChildren<MeshRenderer>();
-				this.color = default(Color);
-				for (int i = 0; i < componentsInChildren6.Length; i++)
+				guardOffWeaponRenderers = guardOffWeapon.GetComponentsInChildren<MeshRenderer>();
+				this.guardOffWeaponColor = default(Color);
+				for (int i = 0; i < guardOffWeaponRenderers.Length; i++)
 				{
 					// MeshRenderer.material returns the renderer's own instance of its first
 					// material, so this green (0, 15, 0) does not change the shared asset. That
 					// instance is also materials[0], which the inner loop sets again when j is 0,
 					// so the slot ends grey.
-					componentsInChildren6[i].material.color = new Color(0f, 15f, 0f);
-					for (int j = 0; j < componentsInChildren6[i].materials.Length; j++)
+					guardOffWeaponRenderers[i].material.color = new Color(0f, 15f, 0f);
+					for (int j = 0; j < guardOffWeaponRenderers[i].materials.Length; j++)
 					{
 						// All cases, default included, assign the same grey (0.35, 0.35, 0.35).
 						// The colour does not depend on j.
 						switch (j)
 						{
-                            case 0: this.color = new Color(0.35f, 0.35f, 0.35f); break;
-                            case 1: this.color = new Color(0.35f, 0.35f, 0.35f); break;
-                            case 2: this.color = new Color(0.35f, 0.35f, 0.35f); break;
-                            default: this.color = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 0: this.guardOffWeaponColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 1: this.guardOffWeaponColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 2: this.guardOffWeaponColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            default: this.guardOffWeaponColor = new Color(0.35f, 0.35f, 0.35f); break;
 						}
 						// The elements of .materials are the renderer's instanced materials.
 						// Setting a colour on one edits the material this renderer draws with.
-						componentsInChildren6[i].materials[j].color = this.color;
+						guardOffWeaponRenderers[i].materials[j].color = this.guardOffWeaponColor;
 					}
 				}
 				unitBlueprint13.RightWeapon = guardMainWeapon;
@@ -828,23 +828,23 @@ namespace AncientWars.Legacy
 
 				comment = "COMBAT MOVES";
 				guardGun = F.CreateWeapon(44, "jian");
-				componentsInChildren7 = guardGun.GetComponentsInChildren<MeshRenderer>();
-				this.color2 = default(Color);
-				for (int i = 0; i < componentsInChildren7.Length; i++)
+				guardGunRenderers = guardGun.GetComponentsInChildren<MeshRenderer>();
+				this.guardGunColor = default(Color);
+				for (int i = 0; i < guardGunRenderers.Length; i++)
 				{
-					componentsInChildren7[i].material.color = new Color(0f, 15f, 0f);
-					for (int j = 0; j < componentsInChildren7[i].materials.Length; j++)
+					guardGunRenderers[i].material.color = new Color(0f, 15f, 0f);
+					for (int j = 0; j < guardGunRenderers[i].materials.Length; j++)
 					{
 						// As in the 警卫队 block, every case gives the same grey. The green set on
 						// .material is replaced when j is 0.
 						switch (j)
 						{
-                            case 0: this.color2 = new Color(0.35f, 0.35f, 0.35f); break;
-                            case 1: this.color2 = new Color(0.35f, 0.35f, 0.35f); break;
-                            case 2: this.color2 = new Color(0.35f, 0.35f, 0.35f); break;
-                            default: this.color2 = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 0: this.guardGunColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 1: this.guardGunColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 2: this.guardGunColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            default: this.guardGunColor = new Color(0.35f, 0.35f, 0.35f); break;
 						}
-						componentsInChildren7[i].materials[j].color = this.color2;
+						guardGunRenderers[i].materials[j].color = this.guardGunColor;
 					}
 				}
 				unitBlueprint15.RightWeapon = guardGun;
@@ -865,8 +865,8 @@ namespace AncientWars.Legacy
 				unitBlueprint16.costTweak = 100f;
 
 				comment = "COMBAT MOVES";
-				rightWeapon2 = F.CreateWeapon(69, "jian");
-				unitBlueprint16.RightWeapon = rightWeapon2;
+				guardPistol = F.CreateWeapon(69, "jian");
+				unitBlueprint16.RightWeapon = guardPistol;
 				// guardOffWeapon is the grey-painted object from 警卫队. This unit shares it, and
 				// holds null if that block failed before creating it.
 				unitBlueprint16.LeftWeapon = guardOffWeapon;
@@ -948,8 +948,8 @@ namespace AncientWars.Legacy
 
 				comment = "COMBAT MOVES";
 				unitBlueprint20.holdinigWithTwoHands = true;
-				rightWeapon3 = F.CreateWeapon(69, "jian");
-				unitBlueprint20.RightWeapon = rightWeapon3;
+				policePistol = F.CreateWeapon(69, "jian");
+				unitBlueprint20.RightWeapon = policePistol;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -968,24 +968,24 @@ namespace AncientWars.Legacy
 
 				comment = "COMBAT MOVES";
 				riotWeapon = F.CreateWeapon(20, "jian");
-				componentsInChildren8 = riotWeapon.GetComponentsInChildren<MeshRenderer>();
-				this.color3 = default(Color);
-				for (int i = 0; i < componentsInChildren8.Length; i++)
+				riotWeaponRenderers = riotWeapon.GetComponentsInChildren<MeshRenderer>();
+				this.riotWeaponColor = default(Color);
+				for (int i = 0; i < riotWeaponRenderers.Length; i++)
 				{
-					componentsInChildren8[i].material.color = new Color(0f, 15f, 0f);
-					for (int j = 0; j < componentsInChildren8[i].materials.Length; j++)
+					riotWeaponRenderers[i].material.color = new Color(0f, 15f, 0f);
+					for (int j = 0; j < riotWeaponRenderers[i].materials.Length; j++)
 					{
 						// Every case, default included, yields (0.35, 0.35, 0.35), so all slots
 						// end the same grey.
 						switch (j)
 						{
-                            case 0: this.color3 = new Color(0.35f, 0.35f, 0.35f); break;
-                            case 1: this.color3 = new Color(0.35f, 0.35f, 0.35f); break;
-                            case 2: this.color3 = new Color(0.35f, 0.35f, 0.35f); break;
-                            case 3: this.color3 = new Color(0.35f, 0.35f, 0.35f); break;
-                            default: this.color3 = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 0: this.riotWeaponColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 1: this.riotWeaponColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 2: this.riotWeaponColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            case 3: this.riotWeaponColor = new Color(0.35f, 0.35f, 0.35f); break;
+                            default: this.riotWeaponColor = new Color(0.35f, 0.35f, 0.35f); break;
 						}
-						componentsInChildren8[i].materials[j].color = this.color3;
+						riotWeaponRenderers[i].materials[j].color = this.riotWeaponColor;
 					}
 				}
 				unitBlueprint21.RightWeapon = riotWeapon;
@@ -1003,24 +1003,24 @@ namespace AncientWars.Legacy
                     300, 303, 308, 305
 				});
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint22.m_props, 1));
-				componentsInChildren9 = F.PropComps<SkinnedMeshRenderer>(unitBlueprint22.m_props, 1);
-				this.color4 = default(Color);
-				for (int i = 0; i < componentsInChildren9.Length; i++)
+				liuBeiPropRenderers = F.PropComps<SkinnedMeshRenderer>(unitBlueprint22.m_props, 1);
+				this.liuBeiPropColor = default(Color);
+				for (int i = 0; i < liuBeiPropRenderers.Length; i++)
 				{
-					componentsInChildren9[i].material.color = new Color(0f, 15f, 0f);
-					for (int j = 0; j < componentsInChildren9[i].materials.Length; j++)
+					liuBeiPropRenderers[i].material.color = new Color(0f, 15f, 0f);
+					for (int j = 0; j < liuBeiPropRenderers[i].materials.Length; j++)
 					{
 						// Every case yields (0.6, 0.35, 0.35), so each slot of each renderer on
 						// prop 1 ends with that colour whatever its index.
 						switch (j)
 						{
-                            case 0: this.color4 = new Color(0.6f, 0.35f, 0.35f); break;
-                            case 1: this.color4 = new Color(0.6f, 0.35f, 0.35f); break;
-                            case 2: this.color4 = new Color(0.6f, 0.35f, 0.35f); break;
-                            case 3: this.color4 = new Color(0.6f, 0.35f, 0.35f); break;
-                            default: this.color4 = new Color(0.6f, 0.35f, 0.35f); break;
+                            case 0: this.liuBeiPropColor = new Color(0.6f, 0.35f, 0.35f); break;
+                            case 1: this.liuBeiPropColor = new Color(0.6f, 0.35f, 0.35f); break;
+                            case 2: this.liuBeiPropColor = new Color(0.6f, 0.35f, 0.35f); break;
+                            case 3: this.liuBeiPropColor = new Color(0.6f, 0.35f, 0.35f); break;
+                            default: this.liuBeiPropColor = new Color(0.6f, 0.35f, 0.35f); break;
 						}
-						componentsInChildren9[i].materials[j].color = this.color4;
+						liuBeiPropRenderers[i].materials[j].color = this.liuBeiPropColor;
 					}
 				}
 				unitBlueprint22.health = 4000f;
@@ -1069,15 +1069,15 @@ namespace AncientWars.Legacy
 				// The effect is built from db.Weapons[91]. That chain needs a RangeWeapon on the
 				// root and a ProjectileHitAddEffect somewhere under its ObjectToSpawn, or it
 				// throws before midasWeapon gets its effect.
-				unitEffectBase = F.CreateEffect<UnitEffectBase>(
+				midasEffect = F.CreateEffect<UnitEffectBase>(
                     db.Weapons[91].GetComponent<RangeWeapon>()
                      .ObjectToSpawn.GetComponentInChildren<ProjectileHitAddEffect>().EffectPrefab, "Gold");
 				midas.RightWeapon = midasWeapon;
 				midas.LeftWeapon = midasWeapon;
-				// MeleeWeaponAddEffect goes on the weapon root and receives unitEffectBase. The
-				// edits made to unitEffectBase further down still reach the weapon, because both
+				// MeleeWeaponAddEffect goes on the weapon root and receives midasEffect. The
+				// edits made to midasEffect further down still reach the weapon, because both
 				// refer to one object.
-				midasWeapon.AddComponent<MeleeWeaponAddEffect>().EffectPrefab = unitEffectBase;
+				midasWeapon.AddComponent<MeleeWeaponAddEffect>().EffectPrefab = midasEffect;
 				midasWeapon.GetComponent<MeleeWeapon>().canDealDamageOutSideOfSwing = true;
 				// The multiply is relative to whatever value the weapon already had: a curveForce
 				// of 2 becomes 2 × 1.5 = 3.
@@ -1085,9 +1085,9 @@ namespace AncientWars.Legacy
 				midasWeapon.GetComponentInChildren<MeleeWeaponStick>().time = 0f;
 				// iceMaterial is set before any unit block runs. A failure of the Instantiate at
 				// the top ends the method first.
-				unitEffectBase.GetComponentInChildren<Effect_IceArrow>().iceMaterial = iceMaterial;
-				unitEffectBase.GetComponentInChildren<Effect_IceArrow>().amount = 100000f;
-				unitEffectBase.GetComponentInChildren<PlaySoundEffect>().SoundRef = "Effects/Telekanesis";
+				midasEffect.GetComponentInChildren<Effect_IceArrow>().iceMaterial = iceMaterial;
+				midasEffect.GetComponentInChildren<Effect_IceArrow>().amount = 100000f;
+				midasEffect.GetComponentInChildren<PlaySoundEffect>().SoundRef = "Effects/Telekanesis";
 				F.EditMeleeWeapon(midasWeapon, 1.6f, 1.4f, 10f, 120f, 2f, 10f);
 
 				comment = "COMBAT MOVES";
@@ -1110,8 +1110,8 @@ namespace AncientWars.Legacy
 				unitBlueprint23.costTweak = -200f;
 				comment = "WEAPONS";
 				throwerShield = F.CreateWeapon(29, "dun");
-				rightWeapon4 = F.CreateWeapon(2, "mao");
-				unitBlueprint23.RightWeapon = rightWeapon4;
+				throwerSpear = F.CreateWeapon(2, "mao");
+				unitBlueprint23.RightWeapon = throwerSpear;
 				unitBlueprint23.LeftWeapon = throwerShield;
 				F.EditMeleeWeapon(throwerShield, 1.2f, 1.6f, 160f, 180f, 2f, 10f);
 
@@ -1165,9 +1165,9 @@ namespace AncientWars.Legacy
 				// Only Y is stretched, to 1.4.
 				regularSword.transform.localScale = new Vector3(1f, 1.4f, 1f);
 				unitBlueprint25.RightWeapon = regularSword;
-				// leftWeapon2 is the off-hand made from index 20 in 恐惧剑士. 绿-盾牌 and 紫-盾牌 hold the
+				// fearShield is the off-hand made from index 20 in 恐惧剑士. 绿-盾牌 and 紫-盾牌 hold the
 				// same object.
-				unitBlueprint25.LeftWeapon = leftWeapon2;
+				unitBlueprint25.LeftWeapon = fearShield;
 
 				comment = "-------------------UNIT BELOW-------------------";
 				Debug.Log("tribal");
@@ -1223,10 +1223,10 @@ namespace AncientWars.Legacy
 				F.SetClothing(unitBlueprint28, new[] { 170, 175, 79, 30, 29, 81, 98, 46 });
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint28.m_props, 0));
 				UnityEngine.Object.DestroyImmediate(F.PropComp<TeamColor>(unitBlueprint28.m_props, 4));
-				componentsInChildren10 = F.PropComps<Renderer>(unitBlueprint28.m_props, 0);
-				for (int i = 0; i < componentsInChildren10.Length; i++)
+				sweepRayPropRenderers = F.PropComps<Renderer>(unitBlueprint28.m_props, 0);
+				for (int i = 0; i < sweepRayPropRenderers.Length; i++)
 				{
-					componentsInChildren10[i].enabled = false;
+					sweepRayPropRenderers[i].enabled = false;
 				}
 				F.PropComp<SkinnedMeshRenderer>(unitBlueprint28.m_props, 4).materials = new Material[] { propMaterial, propMaterial, propMaterial, propMaterial };
 				F.PaintMaterial(F.PropComp<SkinnedMeshRenderer>(unitBlueprint28.m_props, 4), 1, new Color(0.35f, 0.35f, 0.35f));
@@ -1391,8 +1391,8 @@ namespace AncientWars.Legacy
 				qiArcherBow.GetComponent<RangeWeapon>().torsoRecoil = 0f;
 				// A projectile from db.Weapons[58] is put on a weapon made from index 14. 潘州火器营
 				// draws from the same source index.
-				objectToSpawn4 = F.CreateObject(db.Weapons[58].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
-				qiArcherBow.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn4;
+				qiArcherProjectile = F.CreateObject(db.Weapons[58].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
+				qiArcherBow.GetComponent<RangeWeapon>().ObjectToSpawn = qiArcherProjectile;
 
 				comment = "-------------------UNIT BELOW-------------------";
 			}
@@ -1462,33 +1462,33 @@ namespace AncientWars.Legacy
                     F.CreateObject(invisibleUnitBase.GetComponentInChildren<EyeSpawner>().eyeObject, "sdd");
 				// GetComponentsInChildren without includeInactive skips inactive children.
 				// Renderers on inactive objects keep whatever enabled state they had.
-				componentsInChildren11 = invisibleUnitBase.GetComponentsInChildren<Renderer>();
-				for (int i = 0; i < componentsInChildren11.Length; i++)
+				invisibleBaseRenderers = invisibleUnitBase.GetComponentsInChildren<Renderer>();
+				for (int i = 0; i < invisibleBaseRenderers.Length; i++)
 				{
-					componentsInChildren11[i].enabled = false;
+					invisibleBaseRenderers[i].enabled = false;
 				}
-				componentsInChildren12 = invisibleUnitBase.GetComponentInChildren<EyeSpawner>().eyeObject.GetComponentsInChildren<Renderer>();
-				for (int i = 0; i < componentsInChildren12.Length; i++)
+				invisibleEyeRenderers = invisibleUnitBase.GetComponentInChildren<EyeSpawner>().eyeObject.GetComponentsInChildren<Renderer>();
+				for (int i = 0; i < invisibleEyeRenderers.Length; i++)
 				{
-					componentsInChildren12[i].enabled = false;
+					invisibleEyeRenderers[i].enabled = false;
 				}
 				petrifierWeapon = F.CreateWeapon(26, "Midas' Touch");
 				// A second F.CreateEffect call gives this unit an effect object separate from
-				// unitEffectBase. The edits below leave 图尔荪警卫队's effect unchanged.
-				unitEffectBase2 = F.CreateEffect<UnitEffectBase>(
+				// midasEffect. The edits below leave 图尔荪警卫队's effect unchanged.
+				petrifierEffect = F.CreateEffect<UnitEffectBase>(
                     db.Weapons[91].GetComponent<RangeWeapon>()
                      .ObjectToSpawn.GetComponentInChildren<ProjectileHitAddEffect>().EffectPrefab, "Gold");
 				unitBlueprint35.RightWeapon = petrifierWeapon;
 				unitBlueprint35.LeftWeapon = petrifierWeapon;
-				petrifierWeapon.AddComponent<MeleeWeaponAddEffect>().EffectPrefab = unitEffectBase2;
+				petrifierWeapon.AddComponent<MeleeWeaponAddEffect>().EffectPrefab = petrifierEffect;
 				petrifierWeapon.GetComponent<MeleeWeapon>().canDealDamageOutSideOfSwing = true;
 				// As with midasWeapon, the multiply scales the weapon's existing curveForce by
 				// 1.5.
 				petrifierWeapon.GetComponent<MeleeWeapon>().curveForce *= 1.5f;
 				petrifierWeapon.GetComponentInChildren<MeleeWeaponStick>().time = 0f;
-				unitEffectBase2.GetComponentInChildren<Effect_IceArrow>().iceMaterial = iceMaterial;
-				unitEffectBase2.GetComponentInChildren<Effect_IceArrow>().amount = 100000f;
-				unitEffectBase2.GetComponentInChildren<PlaySoundEffect>().SoundRef = "Effects/Telekanesis";
+				petrifierEffect.GetComponentInChildren<Effect_IceArrow>().iceMaterial = iceMaterial;
+				petrifierEffect.GetComponentInChildren<Effect_IceArrow>().amount = 100000f;
+				petrifierEffect.GetComponentInChildren<PlaySoundEffect>().SoundRef = "Effects/Telekanesis";
 				F.EditMeleeWeapon(petrifierWeapon, 1.6f, 1.4f, 10f, 120f, 2f, 10f);
 
 				comment = "-------------------UNIT BELOW-------------------";
@@ -1645,10 +1645,10 @@ namespace AncientWars.Legacy
                     0.8f, 0.85f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				unitBlueprint40.targetingPriorityMultiplier = 4f;
 				minotaurAxe = F.CreateWeapon(33, "fu");
-				leftWeapon4 = F.CreateWeapon(16, "dun");
+				minotaurShield = F.CreateWeapon(16, "dun");
 				F.EditMeleeWeapon(minotaurAxe, 1.2f, 1.6f, 100f, 120f, 2f, 10f);
 				unitBlueprint40.RightWeapon = minotaurAxe;
-				unitBlueprint40.LeftWeapon = leftWeapon4;
+				unitBlueprint40.LeftWeapon = minotaurShield;
 				unitBlueprint40.holdinigWithTwoHands = true;
 
 				comment = "-------------------UNIT BELOW-------------------";
@@ -1951,21 +1951,21 @@ namespace AncientWars.Legacy
 				nuggetWeapon.GetComponentInChildren<MeshRenderer>().materials = new Material[] { propMaterial };
 				F.PaintMaterial(nuggetWeapon.GetComponentInChildren<MeshRenderer>(), 0, new Color(0.9f, 0.55f, 0f));
 				UnityEngine.Object.DestroyImmediate(nuggetWeapon.GetComponentInChildren<TeamColor>());
-                transform = nuggetWeapon.transform;
-				transform.localScale *= 0.7f;
+                nuggetTransform = nuggetWeapon.transform;
+				nuggetTransform.localScale *= 0.7f;
 				// Passing true makes GetComponentInChildren search inactive children too, so hand
 				// markers on disabled objects are found.
-				componentInChildren = nuggetWeapon.GetComponentInChildren<HandRight>(true);
-				componentInChildren2 = nuggetWeapon.GetComponentInChildren<HandLeft>(true);
+				nuggetRightHand = nuggetWeapon.GetComponentInChildren<HandRight>(true);
+				nuggetLeftHand = nuggetWeapon.GetComponentInChildren<HandLeft>(true);
 				// The comparison uses UnityEngine.Object's == overload, which also treats destroyed
 				// objects as null. A weapon with no hand marker is left as it is.
-				if (componentInChildren != null)
+				if (nuggetRightHand != null)
 				{
-					componentInChildren.transform.localPosition = new Vector3(0f, 0.2f, 0f);
+					nuggetRightHand.transform.localPosition = new Vector3(0f, 0.2f, 0f);
 				}
-				if (componentInChildren2 != null)
+				if (nuggetLeftHand != null)
 				{
-					componentInChildren2.transform.localPosition = new Vector3(0f, 0f, 0f);
+					nuggetLeftHand.transform.localPosition = new Vector3(0f, 0f, 0f);
 				}
 				nuggetWeapon.transform.localScale = new Vector3(2f, 1.5f, 1.5f);
 				F.EditMeleeWeapon(nuggetWeapon, 1.2f, 1.6f, 300f, 100f, 2f, 10f);
@@ -2001,8 +2001,8 @@ namespace AncientWars.Legacy
                     1.2f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				comment = "COMBAT MOVES";
 				engineerStaff = unitBlueprint54.RightWeapon = F.CreateWeapon(15, "fazhang");
-				objectToSpawn5 = F.CreateObject(db.Weapons[49].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
-				engineerStaff.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn5;
+				engineerProjectile = F.CreateObject(db.Weapons[49].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
+				engineerStaff.GetComponent<RangeWeapon>().ObjectToSpawn = engineerProjectile;
 				// With spawnPosition HEAD, the offset raises the spawn point 30 on Y above the
 				// head. Spread 15 applies across the 30 objects.
 				engineerStaff.GetComponent<RangeWeapon>().positionOffset = new Vector3(0f, 30f, 0f);
@@ -2025,9 +2025,9 @@ namespace AncientWars.Legacy
                     1f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				comment = "COMBAT MOVES";
 				lightStaff = unitBlueprint55.RightWeapon = F.CreateWeapon(69, "fazhang");
-				objectToSpawn6 = F.CreateObject(db.Weapons[15].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
-				// objectToSpawn6 is shared with annaGun. A change to it affects both staffs.
-				lightStaff.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn6;
+				lightStaffProjectile = F.CreateObject(db.Weapons[15].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
+				// lightStaffProjectile is shared with annaGun. A change to it affects both staffs.
+				lightStaff.GetComponent<RangeWeapon>().ObjectToSpawn = lightStaffProjectile;
 				lightStaff.GetComponent<RangeWeapon>().numberOfObjects = 7;
 				lightStaff.GetComponent<RangeWeapon>().internalCooldown = 1f;
 				lightStaff.GetComponent<Weapon>().maxRange = 300f;
@@ -2047,9 +2047,9 @@ namespace AncientWars.Legacy
                     1.2f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				comment = "COMBAT MOVES";
 				annaGun = unitBlueprint56.RightWeapon = F.CreateWeapon(44, "fazhang");
-				// This reuses objectToSpawn6 from 牧师（圣光系）. It is null if that block failed before
+				// This reuses lightStaffProjectile from 牧师（圣光系）. It is null if that block failed before
 				// creating it.
-				annaGun.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn6;
+				annaGun.GetComponent<RangeWeapon>().ObjectToSpawn = lightStaffProjectile;
 				annaGun.GetComponent<RangeWeapon>().numberOfObjects = 30;
 				annaGun.GetComponent<RangeWeapon>().internalCooldown = 2.5f;
 				annaGun.GetComponent<Weapon>().maxRange = 100f;
@@ -2095,7 +2095,7 @@ namespace AncientWars.Legacy
 				F.EditMeleeWeapon(greenShieldSword, 1.2f, 1.6f, 100f, 3f, 2f, 10f);
 				unitBlueprint59.RightWeapon = greenShieldSword;
 				greenShieldSword.GetComponent<MeleeWeapon>().internalCooldown = 0.6f;
-				unitBlueprint59.LeftWeapon = leftWeapon2;
+				unitBlueprint59.LeftWeapon = fearShield;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -2111,7 +2111,7 @@ namespace AncientWars.Legacy
 				F.EditMeleeWeapon(purpleShieldSword, 1.2f, 1.6f, 100f, 3f, 2f, 10f);
 				unitBlueprint60.RightWeapon = purpleShieldSword;
 				purpleShieldSword.GetComponent<MeleeWeapon>().internalCooldown = 0.6f;
-				unitBlueprint60.LeftWeapon = leftWeapon2;
+				unitBlueprint60.LeftWeapon = fearShield;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -2141,10 +2141,10 @@ namespace AncientWars.Legacy
 				F.UnitStats(unitBlueprint62, 160f, true, 140, 10000f, 1.1f, 100f, 1f,
                     0.9f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				purpleLance = F.CreateWeapon(21, "jian");
-				leftWeapon5 = F.CreateWeapon(20, "jian");
+				purpleLanceShield = F.CreateWeapon(20, "jian");
 				F.EditMeleeWeapon(purpleLance, 1.2f, 1.6f, 100f, 3f, 2f, 10f);
 				unitBlueprint62.RightWeapon = purpleLance;
-				unitBlueprint62.LeftWeapon = leftWeapon5;
+				unitBlueprint62.LeftWeapon = purpleLanceShield;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -2158,10 +2158,10 @@ namespace AncientWars.Legacy
                     0.9f, 1f, 6f, true, "Footsteps/Small", "Tribal Attack Vocals/Club",
                     "Tribal Death Vocals/Club");
 				spartanSword = F.CreateWeapon(23, "jian");
-				leftWeapon6 = F.CreateWeapon(22, "dun");
+				spartanShield = F.CreateWeapon(22, "dun");
 				F.EditMeleeWeapon(spartanSword, 1.2f, 1.6f, 100f, 3f, 2f, 10f);
 				unitBlueprint63.RightWeapon = spartanSword;
-				unitBlueprint63.LeftWeapon = leftWeapon6;
+				unitBlueprint63.LeftWeapon = spartanShield;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -2298,8 +2298,8 @@ namespace AncientWars.Legacy
 				mikeGun = unitBlueprint68.RightWeapon = F.CreateWeapon(47, "震荡枪");
 				// The projectile comes from db.Weapons[48] and is passed the name "boom". 麦克(落魄)
 				// holds mikeGun, so it fires this object too.
-				objectToSpawn7 = F.CreateObject(db.Weapons[48].GetComponent<RangeWeapon>().ObjectToSpawn, "boom");
-				mikeGun.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn7;
+				mikeGunProjectile = F.CreateObject(db.Weapons[48].GetComponent<RangeWeapon>().ObjectToSpawn, "boom");
+				mikeGun.GetComponent<RangeWeapon>().ObjectToSpawn = mikeGunProjectile;
 				mikeGun.GetComponent<RangeWeapon>().ObjectToSpawn.GetComponentInChildren<ProjectileHit>()
                     .damage = 1300f;
 				// 1.2E+07f is 12,000,000.
@@ -2357,8 +2357,8 @@ namespace AncientWars.Legacy
 				// the sound key no longer matches.
 				mikeGun.AddComponent<CollisionSound>().SoundEffectRef = "Ancient\u00A0Hits/Spear";
 				// F.EditRangeWeapon runs after all the direct edits above and is passed
-				// objectToSpawn7. Any field it writes replaces the value set above.
-				F.EditRangeWeapon(mikeGun, objectToSpawn7, 4.5f, 13f, 1200f, 1000f, 5f, 1f);
+				// mikeGunProjectile. Any field it writes replaces the value set above.
+				F.EditRangeWeapon(mikeGun, mikeGunProjectile, 4.5f, 13f, 1200f, 1000f, 5f, 1f);
 				unitBlueprint68.excludeFromWinCondition = true;
 
 				comment = "-------------------TRIBAL-------------------";
@@ -2530,14 +2530,14 @@ namespace AncientWars.Legacy
                     0.9f, 1.2f, 6f, true, "Footsteps/Small",
                     "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				comment = "WEAPONS";
-				leftWeapon7 = F.CreateWeapon(56, "dun");
+				littleSkeletonShield = F.CreateWeapon(56, "dun");
 				littleSkeletonSword = F.CreateWeapon(13, "qiu");
 				F.EditMeleeWeapon(littleSkeletonSword, 1.2f, 1.6f, 50f, 10f, 2f, 10f);
 				littleSkeletonSword.GetComponent<Weapon>().maxRange = 1.3f;
 				// The CollisionSound must be on the weapon root, or this throws.
 				littleSkeletonSword.GetComponent<CollisionSound>().SoundEffectRef = "Asia Attacks/Katana";
 				unitBlueprint77.RightWeapon = littleSkeletonSword;
-				unitBlueprint77.LeftWeapon = leftWeapon7;
+				unitBlueprint77.LeftWeapon = littleSkeletonShield;
 
 				comment = "-------------------TRIBAL-------------------";
 			}
@@ -2615,8 +2615,8 @@ namespace AncientWars.Legacy
                     "Tribal Attack Vocals/Club", "Tribal Death Vocals/Club");
 				comment = "WEAPONS";
 				firearmsWeapon = F.CreateWeapon(77, "qiu");
-				objectToSpawn8 = F.CreateObject(db.Weapons[58].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
-				firearmsWeapon.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn8;
+				firearmsProjectile = F.CreateObject(db.Weapons[58].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
+				firearmsWeapon.GetComponent<RangeWeapon>().ObjectToSpawn = firearmsProjectile;
 				unitBlueprint80.RightWeapon = firearmsWeapon;
 				unitBlueprint80.holdinigWithTwoHands = true;
 				firearmsWeapon.GetComponent<Weapon>().maxRange = 60f;
@@ -2667,15 +2667,15 @@ namespace AncientWars.Legacy
 				smgWeapon.GetComponent<RangeWeapon>().spread = 2.5f;
 				// Inactive children are searched as well. The two null checks below cover a weapon
 				// without a marker.
-				componentInChildren3 = smgWeapon.GetComponentInChildren<HandRight>(true);
-				componentInChildren4 = smgWeapon.GetComponentInChildren<HandLeft>(true);
-				if (componentInChildren3 != null)
+				smgRightHand = smgWeapon.GetComponentInChildren<HandRight>(true);
+				smgLeftHand = smgWeapon.GetComponentInChildren<HandLeft>(true);
+				if (smgRightHand != null)
 				{
-					componentInChildren3.transform.localPosition = new Vector3(0f, 0f, 0.15f);
+					smgRightHand.transform.localPosition = new Vector3(0f, 0f, 0.15f);
 				}
-				if (componentInChildren4 != null)
+				if (smgLeftHand != null)
 				{
-					componentInChildren4.transform.localPosition = new Vector3(0f, 0f, 0.3f);
+					smgLeftHand.transform.localPosition = new Vector3(0f, 0f, 0.3f);
 				}
 
 				comment = "-------------------UNIT BELOW-------------------";
@@ -2775,9 +2775,9 @@ namespace AncientWars.Legacy
 				comment = "WEAPONS";
 				ancientRifle = F.CreateWeapon(69, "qiu");
 				// The projectile is replaced before its damage is set below, so the 180 goes on
-				// objectToSpawn9.
-				objectToSpawn9 = F.CreateObject(db.Weapons[69].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
-				ancientRifle.GetComponent<RangeWeapon>().ObjectToSpawn = objectToSpawn9;
+				// ancientRifleProjectile.
+				ancientRifleProjectile = F.CreateObject(db.Weapons[69].GetComponent<RangeWeapon>().ObjectToSpawn, "uweu");
+				ancientRifle.GetComponent<RangeWeapon>().ObjectToSpawn = ancientRifleProjectile;
 				// The rifle is scaled unevenly: 1.2 on X, 0.8 on Y and 2.5 on Z.
 				ancientRifle.transform.localScale = new Vector3(1.2f, 0.8f, 2.5f);
 				ancientRifle.GetComponent<RangeWeapon>().ObjectToSpawn.GetComponentInChildren<ProjectileHit>()
@@ -2793,15 +2793,15 @@ namespace AncientWars.Legacy
 				ancientRifle.GetComponent<RangeWeapon>().torsoRecoil = 0f;
 				ancientRifle.GetComponent<RangeWeapon>().spread = 1.5f;
 				// Same lookup as for smgWeapon, with the same hand offsets of 0.15 and 0.3 on Z.
-				componentInChildren5 = ancientRifle.GetComponentInChildren<HandRight>(true);
-				componentInChildren6 = ancientRifle.GetComponentInChildren<HandLeft>(true);
-				if (componentInChildren5 != null)
+				ancientRifleRightHand = ancientRifle.GetComponentInChildren<HandRight>(true);
+				ancientRifleLeftHand = ancientRifle.GetComponentInChildren<HandLeft>(true);
+				if (ancientRifleRightHand != null)
 				{
-					componentInChildren5.transform.localPosition = new Vector3(0f, 0f, 0.15f);
+					ancientRifleRightHand.transform.localPosition = new Vector3(0f, 0f, 0.15f);
 				}
-				if (componentInChildren6 != null)
+				if (ancientRifleLeftHand != null)
 				{
-					componentInChildren6.transform.localPosition = new Vector3(0f, 0f, 0.3f);
+					ancientRifleLeftHand.transform.localPosition = new Vector3(0f, 0f, 0.3f);
 				}
 
 				comment = "-------------------UNIT BELOW-------------------";
@@ -3067,78 +3067,78 @@ namespace AncientWars.Legacy
 			catch (Exception ex) { Plugin.Warn("[unit] 高阶达芬奇亲 failed: " + ex); }
 
 			// ---- FACTIONS ----
-			faction = F.CreateFaction(0, "Armers", "Icons_128x128_Assasin");
+			armersFaction = F.CreateFaction(0, "Armers", "Icons_128x128_Assasin");
 			// Only the blueprints listed in these four groups join a faction. The rest are reached
 			// as riders, summons or shared parts, or are not placed by this method.
-			F.AddToFaction(unitBlueprint23, faction);
-			F.AddToFaction(unitBlueprint25, faction);
-			F.AddToFaction(unitBlueprint24, faction);
-			F.AddToFaction(unitBlueprint26, faction);
-			F.AddToFaction(unitBlueprint77, faction);
-			F.AddToFaction(unitBlueprint38, faction);
-			F.AddToFaction(unitBlueprint41, faction);
-			F.AddToFaction(unitBlueprint42, faction);
-			F.AddToFaction(unitBlueprint40, faction);
-			F.AddToFaction(unitBlueprint36, faction);
-			F.AddToFaction(unitBlueprint37, faction);
-			F.AddToFaction(unitBlueprint65, faction);
-			F.AddToFaction(unitBlueprint35, faction);
-			F.AddToFaction(unitBlueprint30, faction);
-			F.AddToFaction(unitBlueprint45, faction);
-			F.AddToFaction(unitBlueprint46, faction);
-			F.AddToFaction(unitBlueprint47, faction);
-			F.AddToFaction(unitBlueprint39, faction);
-			F.AddToFaction(unitBlueprint56, faction);
-			F.AddToFaction(unitBlueprint48, faction);
-			F.AddToFaction(unitBlueprint54, faction);
-			F.AddToFaction(unitBlueprint55, faction);
-			F.AddToFaction(unitBlueprint78, faction);
-			F.AddToFaction(unitBlueprint91, faction);
-			F.AddToFaction(unitBlueprint94, faction);
+			F.AddToFaction(unitBlueprint23, armersFaction);
+			F.AddToFaction(unitBlueprint25, armersFaction);
+			F.AddToFaction(unitBlueprint24, armersFaction);
+			F.AddToFaction(unitBlueprint26, armersFaction);
+			F.AddToFaction(unitBlueprint77, armersFaction);
+			F.AddToFaction(unitBlueprint38, armersFaction);
+			F.AddToFaction(unitBlueprint41, armersFaction);
+			F.AddToFaction(unitBlueprint42, armersFaction);
+			F.AddToFaction(unitBlueprint40, armersFaction);
+			F.AddToFaction(unitBlueprint36, armersFaction);
+			F.AddToFaction(unitBlueprint37, armersFaction);
+			F.AddToFaction(unitBlueprint65, armersFaction);
+			F.AddToFaction(unitBlueprint35, armersFaction);
+			F.AddToFaction(unitBlueprint30, armersFaction);
+			F.AddToFaction(unitBlueprint45, armersFaction);
+			F.AddToFaction(unitBlueprint46, armersFaction);
+			F.AddToFaction(unitBlueprint47, armersFaction);
+			F.AddToFaction(unitBlueprint39, armersFaction);
+			F.AddToFaction(unitBlueprint56, armersFaction);
+			F.AddToFaction(unitBlueprint48, armersFaction);
+			F.AddToFaction(unitBlueprint54, armersFaction);
+			F.AddToFaction(unitBlueprint55, armersFaction);
+			F.AddToFaction(unitBlueprint78, armersFaction);
+			F.AddToFaction(unitBlueprint91, armersFaction);
+			F.AddToFaction(unitBlueprint94, armersFaction);
 
 			// 尚恩, 麦克 and 山崎 each appear in several blueprints, and every one of them is listed
 			// here.
-			faction2 = F.CreateFaction(0, "figure", "Icons_128x128_NeonGravity");
-			F.AddToFaction(unitBlueprint73, faction2);
-			F.AddToFaction(unitBlueprint75, faction2);
-			F.AddToFaction(unitBlueprint74, faction2);
-			F.AddToFaction(unitBlueprint76, faction2);
-			F.AddToFaction(unitBlueprint72, faction2);
-			F.AddToFaction(unitBlueprint57, faction2);
-			F.AddToFaction(unitBlueprint52, faction2);
-			F.AddToFaction(unitBlueprint70, faction2);
-			F.AddToFaction(unitBlueprint58, faction2);
-			F.AddToFaction(unitBlueprint68, faction2);
-			F.AddToFaction(unitBlueprint67, faction2);
-			F.AddToFaction(unitBlueprint71, faction2);
-			F.AddToFaction(unitBlueprint66, faction2);
-			F.AddToFaction(unitBlueprint69, faction2);
-			F.AddToFaction(unitBlueprint59, faction2);
-			F.AddToFaction(unitBlueprint60, faction2);
-			F.AddToFaction(unitBlueprint61, faction2);
-			F.AddToFaction(unitBlueprint62, faction2);
-			F.AddToFaction(unitBlueprint63, faction2);
-			F.AddToFaction(unitBlueprint64, faction2);
-			F.AddToFaction(unitBlueprint49, faction2);
-			F.AddToFaction(unitBlueprint50, faction2);
-			F.AddToFaction(unitBlueprint51, faction2);
-			F.AddToFaction(unitBlueprint53, faction2);
+			figureFaction = F.CreateFaction(0, "figure", "Icons_128x128_NeonGravity");
+			F.AddToFaction(unitBlueprint73, figureFaction);
+			F.AddToFaction(unitBlueprint75, figureFaction);
+			F.AddToFaction(unitBlueprint74, figureFaction);
+			F.AddToFaction(unitBlueprint76, figureFaction);
+			F.AddToFaction(unitBlueprint72, figureFaction);
+			F.AddToFaction(unitBlueprint57, figureFaction);
+			F.AddToFaction(unitBlueprint52, figureFaction);
+			F.AddToFaction(unitBlueprint70, figureFaction);
+			F.AddToFaction(unitBlueprint58, figureFaction);
+			F.AddToFaction(unitBlueprint68, figureFaction);
+			F.AddToFaction(unitBlueprint67, figureFaction);
+			F.AddToFaction(unitBlueprint71, figureFaction);
+			F.AddToFaction(unitBlueprint66, figureFaction);
+			F.AddToFaction(unitBlueprint69, figureFaction);
+			F.AddToFaction(unitBlueprint59, figureFaction);
+			F.AddToFaction(unitBlueprint60, figureFaction);
+			F.AddToFaction(unitBlueprint61, figureFaction);
+			F.AddToFaction(unitBlueprint62, figureFaction);
+			F.AddToFaction(unitBlueprint63, figureFaction);
+			F.AddToFaction(unitBlueprint64, figureFaction);
+			F.AddToFaction(unitBlueprint49, figureFaction);
+			F.AddToFaction(unitBlueprint50, figureFaction);
+			F.AddToFaction(unitBlueprint51, figureFaction);
+			F.AddToFaction(unitBlueprint53, figureFaction);
 
-			faction3 = F.CreateFaction(10, "oldage qi", "Icons_128x128_NeonGravity");
-			F.AddToFaction(unitBlueprint31, faction3);
-			F.AddToFaction(unitBlueprint32, faction3);
-			F.AddToFaction(unitBlueprint33, faction3);
-			F.AddToFaction(unitBlueprint34, faction3);
+			oldageQiFaction = F.CreateFaction(10, "oldage qi", "Icons_128x128_NeonGravity");
+			F.AddToFaction(unitBlueprint31, oldageQiFaction);
+			F.AddToFaction(unitBlueprint32, oldageQiFaction);
+			F.AddToFaction(unitBlueprint33, oldageQiFaction);
+			F.AddToFaction(unitBlueprint34, oldageQiFaction);
 
-			faction4 = F.CreateFaction(9, "oldage war", "Icons_128x128_Assasin");
-			F.AddToFaction(unitBlueprint82, faction4);
-			F.AddToFaction(unitBlueprint83, faction4);
-			F.AddToFaction(unitBlueprint81, faction4);
-			F.AddToFaction(unitBlueprint85, faction4);
-			F.AddToFaction(unitBlueprint79, faction4);
-			F.AddToFaction(unitBlueprint80, faction4);
-			F.AddToFaction(unitBlueprint84, faction4);
-			F.AddToFaction(unitBlueprint27, faction4);
+			oldageWarFaction = F.CreateFaction(9, "oldage war", "Icons_128x128_Assasin");
+			F.AddToFaction(unitBlueprint82, oldageWarFaction);
+			F.AddToFaction(unitBlueprint83, oldageWarFaction);
+			F.AddToFaction(unitBlueprint81, oldageWarFaction);
+			F.AddToFaction(unitBlueprint85, oldageWarFaction);
+			F.AddToFaction(unitBlueprint79, oldageWarFaction);
+			F.AddToFaction(unitBlueprint80, oldageWarFaction);
+			F.AddToFaction(unitBlueprint84, oldageWarFaction);
+			F.AddToFaction(unitBlueprint27, oldageWarFaction);
 
 			// ---- SPRITE EDITING ----
 			comment = "-------------------SPRITE EDITING BELOW-------------------";
