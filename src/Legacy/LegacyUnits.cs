@@ -160,7 +160,6 @@ namespace AncientWars.Legacy
 		private GameObject guardPistol;
 		private GameObject policePistol;
 		private GameObject throwerSpear;
-		private Transform nuggetTransform;
 		private UnitEffectBase midasEffect;
 		private UnitEffectBase petrifierEffect;
 		private GameObject ntrWeapon;
@@ -1951,8 +1950,7 @@ namespace AncientWars.Legacy
 				nuggetWeapon.GetComponentInChildren<MeshRenderer>().materials = new Material[] { propMaterial };
 				F.PaintMaterial(nuggetWeapon.GetComponentInChildren<MeshRenderer>(), 0, new Color(0.9f, 0.55f, 0f));
 				UnityEngine.Object.DestroyImmediate(nuggetWeapon.GetComponentInChildren<TeamColor>());
-                nuggetTransform = nuggetWeapon.transform;
-				nuggetTransform.localScale *= 0.7f;
+				nuggetWeapon.transform.localScale *= 0.7f;
 				// Passing true makes GetComponentInChildren search inactive children too, so hand
 				// markers on disabled objects are found.
 				nuggetRightHand = nuggetWeapon.GetComponentInChildren<HandRight>(true);
