@@ -14,7 +14,7 @@ namespace AncientWars.Legacy
         /// </summary>
         public static LegacyDatabase GetDatabase() { return _instance ?? (_instance = new LegacyDatabase()); }
 
-        public readonly LegacyList<GameObject> CombatMoves = new LegacyList<GameObject>(LegacyTemplates.WeaponOfMove);
+        public readonly LegacyList<GameObject> CombatMoves = new LegacyList<GameObject>(LegacyTemplates.MoveByIndex);
         public readonly LegacyList<GameObject> Weapons = new LegacyList<GameObject>(LegacyTemplates.WeaponByIndex);
         public readonly LegacyList<GameObject> UnitBases = new LegacyList<GameObject>(LegacyTemplates.BaseByIndex);
         public readonly LegacyList<GameObject> CharacterProps = new LegacyList<GameObject>(LegacyTemplates.ClothingByIndex);

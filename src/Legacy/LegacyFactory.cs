@@ -166,7 +166,7 @@ namespace AncientWars.Legacy
 
         internal GameObject CreateCombatMove(int moveIndexToCopy)
         {
-            GameObject template = LegacyTemplates.WeaponOfMove(moveIndexToCopy);
+            GameObject template = LegacyTemplates.MoveByIndex(moveIndexToCopy);
             if (!template)
             {
                 Plugin.Warn("[create] no combat move at index " + moveIndexToCopy);

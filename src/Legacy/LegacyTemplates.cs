@@ -39,7 +39,7 @@ namespace AncientWars.Legacy
         internal static GameObject BaseByIndex(int index) =>
             Resolve("bases", LegacyTables.BaseNames, index, "UnitBase");
 
-        internal static GameObject WeaponOfMove(int index) =>
+        internal static GameObject MoveByIndex(int index) =>
             Resolve("moves", LegacyTables.MoveNames, index, "CombatMove");
 
         internal static GameObject ClothingByIndex(int index) =>
@@ -201,7 +201,7 @@ namespace AncientWars.Legacy
             Collect(missing, "Units", LegacyTables.UnitNames, i => BlueprintByIndex(i) != null);
             Collect(missing, "Weapons", LegacyTables.WeaponNames, i => WeaponByIndex(i) != null);
             Collect(missing, "UnitBases", LegacyTables.BaseNames, i => BaseByIndex(i) != null);
-            Collect(missing, "CombatMoves", LegacyTables.MoveNames, i => WeaponOfMove(i) != null);
+            Collect(missing, "CombatMoves", LegacyTables.MoveNames, i => MoveByIndex(i) != null);
             Collect(missing, "CharacterProps", LegacyTables.ClothingNames, i => ClothingByIndex(i) != null);
 
             return missing.ToArray();
