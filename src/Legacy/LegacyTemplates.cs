@@ -18,7 +18,7 @@ namespace AncientWars.Legacy
         private static readonly HashSet<string> reported = new HashSet<string>();
 
         // ------------------------------------------------------------------
-        // Semantic lookups used by the record decoder
+        // Lookups by legacy index, used by LegacyDatabase and LegacyFactory
         // ------------------------------------------------------------------
 
         internal static UnitBlueprint BlueprintByIndex(int index)
